@@ -1,6 +1,9 @@
 using UnityEngine;
 
 public partial class malcolm : MonoBehaviour {
+	Animator anim;
+	bool turnleft, turnright, turnback, walkforward;
+	float xpos, zpos;
 	
 	// Use this for initialization
 	void Start () {
