@@ -8,6 +8,7 @@ go.transform.position = new Vector3(1, 2, 3);
 Animator anim = go.AddComponent<Animator>();
 go.AddComponent<malcolm>();
 go.SendMessage("Start");
+string[] bools = { "walk", "walkforward", "turnleft", "turnright", "turnback", "stop" };
 string line;
 while ((line = Console.ReadLine()) != null) {
 	Input.down.Clear();
@@ -16,6 +17,5 @@ while ((line = Console.ReadLine()) != null) {
 		(key[0] == '+' ? Input.down : Input.up).Add(Enum.Parse<KeyCode>(key.Substring(1)));
 	go.SendMessage("Update");
 	Vector3 p = go.transform.position;
-	string[] bools = { "walk", "walkforward", "turnleft", "turnright", "turnback", "stop" };
 	Console.WriteLine($"({p.x}, {p.y}, {p.z}) " + string.Join(" ", bools.Select(b => b + "=" + anim.GetBool(b))));
 }
