@@ -10,6 +10,11 @@ public partial class malcolm : MonoBehaviour {
         // Update assumes an Animator on this object; without one every SetBool call fails.
         anim = GetComponent<Animator>();
     }
+
+	// True while a movement key is held.
+	bool Moving () {
+		return anim.GetBool("turnleft") || anim.GetBool("turnright") || anim.GetBool("turnback") || anim.GetBool("walkforward");
+	}
 	
 	// Update is called once per frame
 	void Update () {
@@ -40,8 +45,8 @@ public partial class malcolm : MonoBehaviour {
         if (Input.GetKeyUp(KeyCode.D))
         {
             turnright = false;
-            anim.SetBool("stop", true);
             anim.SetBool("turnright", turnright);
+            anim.SetBool("stop", !Moving());
         }
 
         ///////////////////Left Turning
@@ -57,8 +62,8 @@ public partial class malcolm : MonoBehaviour {
         if (Input.GetKeyUp(KeyCode.A))
         {
             turnleft = false;
-            anim.SetBool("stop", true);
             anim.SetBool("turnleft", turnleft);
+            anim.SetBool("stop", !Moving());
         }
 
 
@@ -75,8 +80,8 @@ public partial class malcolm : MonoBehaviour {
         if (Input.GetKeyUp(KeyCode.S))
         {
             turnback = false;
-            anim.SetBool("stop", true);
             anim.SetBool("turnback", turnback);
+            anim.SetBool("stop", !Moving());
         }
 
         ////////////////////WALK FORWARD
@@ -93,8 +98,8 @@ public partial class malcolm : MonoBehaviour {
         if (Input.GetKeyUp(KeyCode.W))
         {
             walkforward = false;
-            anim.SetBool("stop", true);
             anim.SetBool("walkforward", walkforward);
+            anim.SetBool("stop", !Moving());
         }
 
 

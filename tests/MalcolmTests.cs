@@ -35,6 +35,9 @@ public class MalcolmTests {
 	public void WalkForward() {
 		Frame(KeyCode.W, true);
 		Assert.True(anim.GetBool("walkforward") && !anim.GetBool("walk") && !anim.GetBool("stop"));
+		Frame(KeyCode.D, true);
+		Frame(KeyCode.D, false);
+		Assert.False(anim.GetBool("stop"));
 		Frame(KeyCode.W, false);
 		Assert.True(!anim.GetBool("walkforward") && anim.GetBool("stop"));
 	}
