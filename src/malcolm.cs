@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class malcolm : MonoBehaviour {
+public class malcolm : MonoBehaviour {
 	Animator anim;
 	bool turnleft, turnright, turnback, walkforward;
 	float xpos, zpos;
